@@ -1,0 +1,4 @@
+namespace Decompress.My {
+    using Microsoft.VisualBasic;
+    using Microsoft.VisualBasic.CompilerServices;
+}
