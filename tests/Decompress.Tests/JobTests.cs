@@ -19,11 +19,6 @@ namespace Decompress.Tests
             Directory.Delete(Folder, true);
         }
 
-        private static int ReadInt32(byte[] data, int at)
-        {
-            return BitConverter.ToInt32(data, at);
-        }
-
         [Fact]
         public void NoArgumentsPrintsUsage()
         {
@@ -65,9 +60,9 @@ namespace Decompress.Tests
             for (int i = 0; i < 2; i++)
             {
                 int entry = 0x20 + i * 0x20;
-                Assert.Equal(entries[i][0], ReadInt32(written, entry + 12));
-                Assert.Equal(entries[i][1], ReadInt32(written, entry + 20));
-                Assert.Equal(entries[i][0], ReadInt32(written, entry + 24));
+                Assert.Equal(entries[i][0], BitConverter.ToInt32(written, entry + 12));
+                Assert.Equal(entries[i][1], BitConverter.ToInt32(written, entry + 20));
+                Assert.Equal(entries[i][0], BitConverter.ToInt32(written, entry + 24));
             }
         }
     }
