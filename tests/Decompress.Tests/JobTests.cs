@@ -65,5 +65,18 @@ namespace Decompress.Tests
                 Assert.Equal(entries[i][0], BitConverter.ToInt32(written, entry + 24));
             }
         }
+
+        [Fact]
+        public void FileWithoutMagicIsRefusedAndLeftAlone()
+        {
+            byte[] archive = Bytes.Archive(new[] { 0x40 }, new byte[] { 1, 2, 3 });
+            archive[0] ^= 1;
+            string path = Path.Combine(Folder, "bad.iff");
+            File.WriteAllBytes(path, archive);
+
+            Assert.Throws<InvalidDataException>(() => Main.Run(new[] { path }));
+            Assert.Equal(archive, File.ReadAllBytes(path));
+            Assert.Equal(new[] { path }, Directory.GetFiles(Folder));
+        }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -32,28 +30,6 @@ namespace Decompress.Tests
             // then one with distance 0 (length 4).
             byte[] block = Bytes.Ash(12, 0x06, (byte)'A', 0x00, 0x05, 0x10, 0x00);
             Assert.Equal(new byte[] { (byte)'A', 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF }, IFF.TryDecompress(block));
-        }
-
-        [Fact]
-        public void FileWithoutMagicIsRefusedAndLeftAlone()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            try
-            {
-                byte[] archive = Bytes.Archive(new[] { 0x40 }, new byte[] { 1, 2, 3 });
-                archive[0] ^= 1;
-                string path = Path.Combine(folder, "bad.iff");
-                File.WriteAllBytes(path, archive);
-
-                Assert.Throws<InvalidDataException>(() => Main.Run(new[] { path }));
-                Assert.Equal(archive, File.ReadAllBytes(path));
-                Assert.Equal(new[] { path }, Directory.GetFiles(folder));
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
         }
     }
 }
