@@ -118,9 +118,9 @@ namespace Decompress
             {
                 i.Write(Compressed);
                 i.Position = 0;
-                if (i.ReadInt32() != ASH_ZIP)
+                if (i.Length < 4 || i.ReadInt32() != ASH_ZIP)
                 {
-                    return Compressed;
+                    return null;
                 }
                 int unk1 = i.ReadInt32BigEndian(), unk2 = i.ReadInt32BigEndian(), unk3 = i.ReadInt32BigEndian(),
                     unk0 = i.ReadInt32BigEndian();

@@ -50,19 +50,22 @@ namespace Decompress.Tests
             Main.Run(new[] { path });
 
             Assert.Equal(new byte[] { (byte)'a', (byte)'b', (byte)'c' }, File.ReadAllBytes(Path.Combine(Folder, "test_1.bin")));
-            Assert.Equal(plain, File.ReadAllBytes(Path.Combine(Folder, "test_2.bin")));
+            // The block without the marker still counts as compressed.
+            Assert.Equal(plain, File.ReadAllBytes(Path.Combine(Folder, "test_2.lz.bin")));
+            Assert.False(File.Exists(Path.Combine(Folder, "test_2.bin")));
             byte[] written = File.ReadAllBytes(path);
             Assert.Equal(0x60 + 3 + 5, written.Length);
             Assert.Equal(archive.Take(8), written.Take(8));
             Assert.Equal(written.Length, (written[8] << 24) | (written[9] << 16) | (written[10] << 8) | written[11]);
             Assert.Equal(new byte[] { (byte)'a', (byte)'b', (byte)'c', 1, 2, 3, 4, 5 }, written.Skip(0x60));
-            int[][] entries = { new[] { 3, 0x60 }, new[] { 5, 0x63 } };
+            // Unpacked length, offset and stored length; a compressed block keeps its unpacked length.
+            int[][] entries = { new[] { 3, 0x60, 3 }, new[] { 0, 0x63, 5 } };
             for (int i = 0; i < 2; i++)
             {
                 int entry = 0x20 + i * 0x20;
                 Assert.Equal(entries[i][0], BitConverter.ToInt32(written, entry + 12));
                 Assert.Equal(entries[i][1], BitConverter.ToInt32(written, entry + 20));
-                Assert.Equal(entries[i][0], BitConverter.ToInt32(written, entry + 24));
+                Assert.Equal(entries[i][2], BitConverter.ToInt32(written, entry + 24));
             }
         }
 

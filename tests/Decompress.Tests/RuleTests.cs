@@ -6,10 +6,11 @@ namespace Decompress.Tests
     public class RuleTests
     {
         [Fact]
-        public void BufferWithoutMarkerComesBackUnchanged()
+        public void BufferWithoutMarkerGivesNull()
         {
-            byte[] plain = { 1, 2, 3, 4, 5, 6 };
-            Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6 }, IFF.TryDecompress(plain));
+            Assert.Null(IFF.TryDecompress(new byte[] { 1, 2, 3, 4, 5, 6 }));
+            // An empty block, shorter than the marker itself.
+            Assert.Null(IFF.TryDecompress(new byte[0]));
         }
 
         [Fact]
