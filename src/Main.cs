@@ -16,20 +16,20 @@ namespace Decompress
             }
             // Each archive is rewritten in place through the same read-write stream, after its
             // blocks are saved.
-            foreach (string i in argv)
+            foreach (string path in argv)
             {
-                using (StreamEx bStream = new StreamEx(i, FileMode.Open, FileAccess.ReadWrite))
+                using (StreamEx bStream = new StreamEx(path, FileMode.Open, FileAccess.ReadWrite))
                 {
                     IFF MyIFF = new IFF(bStream);
-                    for (int j = 0; j <= (MyIFF.Data.Length - 1); j++)
+                    for (int j = 0; j < MyIFF.Data.Length; j++)
                     {
                         string outF;
                         // Block files are numbered from 1 and placed next to the archive. Blocks
                         // that still count as compressed get ".lz.bin" so they can be told apart.
                         if (MyIFF.Compressed[j])
-                            outF = Firefly.FileNameHandling.GetPath(Firefly.FileNameHandling.GetFileDirectory(i), Firefly.FileNameHandling.GetMainFileName(i) + "_" + ((j + 1)).ToString() + ".lz.bin");
+                            outF = FileNameHandling.GetPath(FileNameHandling.GetFileDirectory(path), FileNameHandling.GetMainFileName(path) + "_" + (j + 1).ToString() + ".lz.bin");
                         else
-                            outF = Firefly.FileNameHandling.GetPath(Firefly.FileNameHandling.GetFileDirectory(i), Firefly.FileNameHandling.GetMainFileName(i) + "_" + ((j + 1)).ToString() + ".bin");
+                            outF = FileNameHandling.GetPath(FileNameHandling.GetFileDirectory(path), FileNameHandling.GetMainFileName(path) + "_" + (j + 1).ToString() + ".bin");
                         using (StreamEx sStream = new StreamEx(outF, FileMode.Create, FileAccess.ReadWrite))
                         {
                             sStream.Write(MyIFF.Data[j]);
