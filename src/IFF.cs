@@ -56,10 +56,10 @@ namespace Decompress
             {
                 s.Position = offsets[i];
                 Data[i] = s.Read(compdatalen[i]);
-                byte[] tmp = TryDecompress(Data[i]);
-                if (tmp != null)
+                byte[] unpacked = TryDecompress(Data[i]);
+                if (unpacked != null)
                 {
-                    Data[i] = tmp;
+                    Data[i] = unpacked;
                     Compressed[i] = false;
                 }
                 else
@@ -113,34 +113,33 @@ namespace Decompress
         /// </summary>
         public static byte[] TryDecompress(byte[] Compressed)
         {
-            byte[] retVal;
-            using (StreamEx i = new StreamEx())
+            using (StreamEx input = new StreamEx())
             {
-                i.Write(Compressed);
-                i.Position = 0;
-                if (i.Length < 4 || i.ReadInt32() != ASH_ZIP)
+                input.Write(Compressed);
+                input.Position = 0;
+                if (input.Length < 4 || input.ReadInt32() != ASH_ZIP)
                 {
                     return null;
                 }
-                int unk1 = i.ReadInt32BigEndian(), unk2 = i.ReadInt32BigEndian(), unk3 = i.ReadInt32BigEndian(),
-                    unk0 = i.ReadInt32BigEndian();
+                int unk1 = input.ReadInt32BigEndian(), unk2 = input.ReadInt32BigEndian(), unk3 = input.ReadInt32BigEndian(),
+                    offsetBits = input.ReadInt32BigEndian();
 
                 List<byte> result = new List<byte>();
-                while (i.Position < i.Length)
+                while (input.Position < input.Length)
                 {
-                    byte flag = i.ReadByte();
+                    byte flag = input.ReadByte();
                     for (int j = 0; j < 8; j++)
                     {
                         // The input may end partway through a flag byte's eight items.
-                        if (i.Position >= i.Length)
+                        if (input.Position >= input.Length)
                             break;
                         if ((flag & 1) != 0)
                         {
-                            short Token = i.ReadInt16BigEndian();
-                            // The bits above unk0 give the copy length minus 3, and the low unk0
-                            // bits give the distance back.
-                            int len = BitOperations.ComposeBits(Token, 15, unk0) + 3,
-                                offset = BitOperations.ComposeBits(Token, unk0 - 1, 0);
+                            short Token = input.ReadInt16BigEndian();
+                            // The bits above offsetBits give the copy length minus 3, and the low
+                            // offsetBits bits give the distance back.
+                            int len = BitOperations.ComposeBits(Token, 15, offsetBits) + 3,
+                                offset = BitOperations.ComposeBits(Token, offsetBits - 1, 0);
                             for (int k = 0; k < len; k++)
                             {
                                 // A distance of zero, or one reaching before the start of the
@@ -152,13 +151,12 @@ namespace Decompress
                             }
                         }
                         else
-                            result.Add(i.ReadByte());
+                            result.Add(input.ReadByte());
                         flag >>= 1;
                     }
                 }
-                retVal = result.ToArray();
+                return result.ToArray();
             }
-            return retVal;
         }
     }
 }
